@@ -23,15 +23,12 @@ public class LevelBoard : UnityEngine.MonoBehaviour
         checked
         {
             int counter = 0;
-            int i = 0;
-            int j = 0;
-            UnityEngine.GameObject block;
-            for (i = 0; i < this.data.GetLength(0); i++)
+            for (int i = 0; i < this.data.GetLength(0); i++)
             {
-                for (j = 0; j < this.data.GetLength(1); j++)
+                for (int j = 0; j < this.data.GetLength(1); j++)
                 {
                     this.data[i, j] = (counter % 6);
-                    block = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.blocks[RuntimeServices.NormalizeArrayIndex(this.blocks, this.data[i, j])], new UnityEngine.Vector2(((float)((i - 3) * 0.64f)), ((float)(j * 0.48f))), UnityEngine.Quaternion.identity)));
+                    UnityEngine.Object.Instantiate(this.blocks[RuntimeServices.NormalizeArrayIndex(this.blocks, this.data[i, j])], new UnityEngine.Vector2((i - 3) * 0.64f, j * 0.48f), UnityEngine.Quaternion.identity);
                     counter++;
                 }
             }
