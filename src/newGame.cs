@@ -22,7 +22,7 @@ public class newGame : UnityEngine.MonoBehaviour
     {
         checked
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)((UnityEngine.Screen.width / 2) - 200), (float)((UnityEngine.Screen.height * 3) / 4), 400f, 80f), "new game"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect((UnityEngine.Screen.width / 2) - 200, (UnityEngine.Screen.height * 3) / 4, 400f, 80f), "new game"))
             {
                 UnityEngine.Application.LoadLevel("main");
             }

@@ -22,7 +22,7 @@ public class score : UnityEngine.MonoBehaviour
     {
         checked
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(10f, (float)(UnityEngine.Screen.height - 40), 100f, 20f), new StringBuilder().Append("Score ").Append(this.Points).ToString());
+            UnityEngine.GUI.Label(new UnityEngine.Rect(10f, UnityEngine.Screen.height - 40, 100f, 20f), new StringBuilder().Append("Score ").Append(this.Points).ToString());
         }
     }
 }
