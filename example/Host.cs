@@ -27,24 +27,24 @@ public static class Host
         var started = new HashSet<GameObject>();
         for (string line; (line = Console.ReadLine()) != null;)
         {
-            var w = line.Split(' ');
-            Input.click = w[0] == "click";
-            if (w[0] == "mouse")
-                Input.mousePosition = new Vector2(float.Parse(w[1]), float.Parse(w[2]));
-            if (w[0] == "hit")
+            var words = line.Split(' ');
+            Input.click = words[0] == "click";
+            if (words[0] == "mouse")
+                Input.mousePosition = new Vector2(float.Parse(words[1]), float.Parse(words[2]));
+            if (words[0] == "hit")
             {
-                GameObject a = GameObject.Find(w[1]), b = GameObject.Find(w[2]);
+                GameObject a = GameObject.Find(words[1]), b = GameObject.Find(words[2]);
                 a.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = b });
                 b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
             }
-            if (w[0] == "enter")
-                GameObject.Find(w[1]).SendMessage("OnTriggerEnter2D", GameObject.Find(w[2]).GetComponent<Collider2D>());
+            if (words[0] == "enter")
+                GameObject.Find(words[1]).SendMessage("OnTriggerEnter2D", GameObject.Find(words[2]).GetComponent<Collider2D>());
             var frame = GameObject.scene.ToList();
             foreach (var method in new[] { "Start", "Update", "OnGUI" })
                 foreach (var o in frame)
                     if (method != "Start" || started.Add(o))
                         o.SendMessage(method);
-            if (w[0] == "dump")
+            if (words[0] == "dump")
                 foreach (var o in GameObject.scene)
                     Console.WriteLine($"{o.name} ({o.transform.position.x}, {o.transform.position.y})" + (o.rigidbody2D is { velocity: var v } ? $" ({v.x}, {v.y})" : ""));
         }
